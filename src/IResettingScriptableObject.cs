@@ -1,0 +1,7 @@
+/// <summary>
+/// Implemented by assets that must restore their runtime state when play starts.
+/// </summary>
+public interface IResettingScriptableObject
+{
+    void Reset();
+}
