@@ -57,8 +57,8 @@ public class MinigameStateData : ScriptableObject
     }
 
     /// <summary>
-    /// Index of the first stage threshold not below the level, capped at the last index. Stages
-    /// {25,50,75}, level 60 gives 2.
+    /// Index of the first stage threshold not below the level, or the stage count above them all.
+    /// Stages {25,50,75}, level 60 gives 2, level 80 gives 3.
     /// </summary>
     public int CurrentStage
     {
@@ -66,7 +66,7 @@ public class MinigameStateData : ScriptableObject
         {
             int i = 0;
             // An empty stages array returns 0 without reading it.
-            while (i < progressBarStages.Length - 1 && CurrentProgressBarLevel > progressBarStages[i])
+            while (i < progressBarStages.Length && CurrentProgressBarLevel > progressBarStages[i])
                 i++;
             return i;
         }
@@ -74,7 +74,7 @@ public class MinigameStateData : ScriptableObject
 
     /// <summary>
     /// Interpolates by stage over the stage count. Min 1, max 3, three stages, stage 2 gives 1 +
-    /// 2/3*2 ≈ 2.33.
+    /// 2/3*2 ≈ 2.33, stage 3 gives the max.
     /// </summary>
     public float CurrentMultiplier
     {

@@ -57,7 +57,8 @@ public class RuleTests
 
         stateData.increaseProgress(70f);
         Assert.Equal(100f, stateData.CurrentProgressBarLevel);
-        Assert.Equal(2, stateData.CurrentStage);
+        Assert.Equal(3, stateData.CurrentStage);
+        Assert.Equal(3f, stateData.CurrentMultiplier);
         stateData.decreaseProgress(120f);
         Assert.Equal(0f, stateData.CurrentProgressBarLevel);
         Assert.Equal(1f, stateData.CurrentMultiplier);
