@@ -1,7 +1,7 @@
 /// <summary>
 /// Counter of the brewed beer.
 /// </summary>
-public class BeerText : ResoruceText
+public class BeerText : ResourceText
 {
     protected override Resource SelectResource(ResourceSettings resourceSettings)
     {

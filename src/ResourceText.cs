@@ -4,7 +4,7 @@ using UnityEngine.Events;
 /// <summary>
 /// Shows an uncapped resource's current value as whole-number text on the sibling TextUI.
 /// </summary>
-public abstract class ResoruceText : ResourceVisualizer
+public abstract class ResourceText : ResourceVisualizer
 {
     protected TextUI ui;
     protected override void Initialize(ResourceSettings resourceSettings)
