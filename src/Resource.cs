@@ -7,7 +7,7 @@ using UnityEngine.Events;
 public class Resource
 {
     public float additiveBonus;
-    public float mulitplicativeBonus;
+    public float multiplicativeBonus;
     protected float minValue;
     public float CurrentValue { get; protected set; }
     public UnityEvent ChangedEvent = new UnityEvent();
