@@ -26,17 +26,17 @@ public class Tooltip : MonoBehaviour
         if (struttura == "acqua")
         {
             message = "    Water Production: " + ScriptableObjectManager.resourceSettings.waterSettings.CurrentTickProduction().ToString() + "/s" +"\n" +
-                                "Click = + " + ScriptableObjectManager.resourceSettings.waterSettings.CurrentClickProduction().ToString(); ;
+                                "Click = + " + ScriptableObjectManager.resourceSettings.waterSettings.CurrentClickProduction().ToString();
         }
         if (struttura == "lievito")
         {
             message = "    Yeast Production: " + ScriptableObjectManager.resourceSettings.yeastSettings.CurrentTickProduction().ToString() + "/s" + "\n" +
-                                "Click = + " + ScriptableObjectManager.resourceSettings.yeastSettings.CurrentClickProduction().ToString(); ;
+                                "Click = + " + ScriptableObjectManager.resourceSettings.yeastSettings.CurrentClickProduction().ToString();
         }
         if (struttura == "zenzero")
         {
             message = "    Ginger Production: " + ScriptableObjectManager.resourceSettings.gingerSettings.CurrentTickProduction().ToString() + "/s" + "\n" +
-                                "Click = + " + ScriptableObjectManager.resourceSettings.gingerSettings.CurrentClickProduction().ToString(); ;
+                                "Click = + " + ScriptableObjectManager.resourceSettings.gingerSettings.CurrentClickProduction().ToString();
         }
         // The mortar tooltip lists each stored amount against its cap at the current level, plus
         // beer per click.
